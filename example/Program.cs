@@ -40,9 +40,9 @@ public class Program {
 	public static void Step ()
 	{
 		GameObject.Frame(0.05f);
-		foreach (var fighter in new[] { player, ai }) {
-			if (GameObject.scene.Contains(ball.gameObject) && Vector3.Distance(ball.transform.position, fighter.transform.position) < 1) {
-				ball.gameObject.SendMessage("OnCollisionEnter", new Collision { gameObject = fighter.gameObject });
+		foreach (var other in new MonoBehaviour[] { player, ai, spinner }) {
+			if (GameObject.scene.Contains(ball.gameObject) && Vector3.Distance(ball.transform.position, other.transform.position) < 1) {
+				ball.gameObject.SendMessage("OnCollisionEnter", new Collision { gameObject = other.gameObject });
 			}
 		}
 	}

@@ -26,7 +26,7 @@ public class Fireball : MonoBehaviour {
 	void OnCollisionEnter(Collision other) 
 	{
 		// Only AI fighters take damage and stop the fireball; others let it fly on.
-		if (other.gameObject.GetComponent<Fighter>().AI) 
+		if (other.gameObject.GetComponent<Fighter>()?.AI == true) 
 		{
 			other.gameObject.GetComponent<Fighter>().TakeDamage(Damage);
 			Instantiate(Explosion,transform.position,transform.rotation);
