@@ -28,7 +28,7 @@ public class CameraRotator : MonoBehaviour {
 			transform.RotateAroundLocal(axis,-Speed*Time.deltaTime);
 			// eulerAngles.x wraps into 0 to 360, so with a start of 0 and Angle 2 this trips below
 			// 358.
-			if (transform.rotation.eulerAngles.x < 360-Angle+currentAngle){mode = 2;}
+			if (transform.rotation.eulerAngles.x < (360-Angle+currentAngle)%360){mode = 2;}
 			break;
 		case 2: 
 			transform.RotateAroundLocal(axis,Speed*Time.deltaTime);
