@@ -42,7 +42,7 @@ public class Program {
 		GameObject.Frame(0.05f);
 		foreach (var other in new MonoBehaviour[] { player, ai, spinner }) {
 			if (GameObject.scene.Contains(ball.gameObject) && Vector3.Distance(ball.transform.position, other.transform.position) < 1) {
-				ball.gameObject.SendMessage("OnCollisionEnter", new Collision { gameObject = other.gameObject });
+				ball.Call("OnCollisionEnter", new Collision { gameObject = other.gameObject });
 			}
 		}
 	}

@@ -45,7 +45,6 @@ public class GameObject {
 		return part;
 	}
 	public T GetComponent<T> () => parts.OfType<T>().FirstOrDefault();
-	public void SendMessage (string method, object value) => parts.ForEach(part => part.Call(method, value));
 	public static void Frame (float deltaTime) {
 		Time.deltaTime = deltaTime;
 		foreach (var part in scene.ToArray().SelectMany(o => o.parts).Where(p => scene.Contains(p.gameObject))) {
